@@ -20,7 +20,7 @@ public bool Active;
 public float delay = 0F;
 public float adelay = 0F;
 public virtual void  Start (){
-if(!pauseGame.p)
+if(!gui_script.stopescene)
 InvokeRepeating("devalue", 0F, 0.02F);}
 public virtual void  Update (){
 	if(dead){

@@ -19,7 +19,7 @@ public bool Active;
 public float delay = 0F;
 public float adelay = 0F;
 public virtual void  Start (){
-if(!pauseGame.p)
+if(!gui_script.stopescene)
 InvokeRepeating("devalue", 0F, 0.02F);
 }
 

@@ -172,7 +172,10 @@ public class live_manue : MonoBehaviour
         {
             Application.OpenURL("https://play.google.com/store/apps/developer?id=BelbeNo%20-%20Action%2CSniper%2CShooting%2CSimulation%20Games&hl=en");
         }
-        GUI.Button(helpose, string.Empty, help);
+        if (GUI.Button(helpose, string.Empty, help))
+        {
+            helpdialog = true;
+        }
         // An unset "sound" key reads as 0, which shows the sound-off button. Any value other than
         // 0 or 1 shows no sound button at all.
         if (PlayerPrefs.GetInt("sound") == 1)

@@ -345,6 +345,7 @@ public class gui_script : MonoBehaviour {
 
 						// A missing key reads as 0, so the first win stores 1.
 						PlayerPrefs.SetInt("levelprogress",PlayerPrefs.GetInt("levelprogress")+1);
+						PlayerPrefs.SetInt("LockedLevel" + (Application.loadedLevel + 1), 1);
 						Debug.Log(PlayerPrefs.GetInt("levelprogress"));
 								
 

@@ -62,7 +62,10 @@ public static class Program
 			Console.WriteLine("unknown command: " + line.Trim());
 	}
 
-	/// <summary>A bullet appears at the object and hits it; it is removed a little later.</summary>
+	/// <summary>
+	/// A bullet appears at the object and hits it; it is removed a little later. As with a tap, the
+	/// frame of the hit and one more run.
+	/// </summary>
 	static void Shoot(string name)
 	{
 		GameObject target = GameObject.Find(name);
@@ -75,6 +78,7 @@ public static class Program
 		bullet.tag = "Bullet";
 		target.SendMessage("OnCollisionEnter", new Collision(bullet));
 		UnityEngine.Object.Destroy(bullet, 0.1f);
+		Engine.Frame();
 		Engine.Frame();
 	}
 

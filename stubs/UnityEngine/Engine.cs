@@ -236,7 +236,7 @@ namespace UnityEngine
 			drawing.Clear();
 			foreach (MonoBehaviour behaviour in Behaviours())
 			{
-				if (behaviour.started && Alive(behaviour) && behaviour.Has("OnGUI"))
+				if (behaviour.started && Alive(behaviour))
 					behaviour.Call("OnGUI");
 			}
 			click = null;

@@ -42,11 +42,6 @@ namespace UnityEngine
 			Debug.Log(message);
 		}
 
-		internal bool Has(string methodName)
-		{
-			return Method(methodName, 0) != null;
-		}
-
 		/// <summary>
 		/// Calls the method of that name that takes as many arguments as given, if the script has one.
 		/// An exception in it is logged and the frame goes on, as in Unity.

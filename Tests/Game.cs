@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -51,6 +52,18 @@ public abstract class Game : IDisposable
 	protected static string[] Screen()
 	{
 		return Engine.drawn.Select(item => item.ToString()).ToArray();
+	}
+
+	/// <summary>The level buttons of the map that have a lock drawn over them.</summary>
+	protected static string[] LockedLevels()
+	{
+		List<string> levels = new List<string>();
+		for (int i = 1; i < Engine.drawn.Count; i++)
+		{
+			if (Engine.drawn[i].image == "lock")
+				levels.Add(Engine.drawn[i - 1].image);
+		}
+		return levels.ToArray();
 	}
 
 	protected static bool Shows(string image)

@@ -124,7 +124,7 @@ public class HudTests : Game
 		Do("click 665 440", "click 700 450");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(new[] { "Level 3", "Level 4", "Level 5", "Level 6" },
-			Engine.drawn.Select((item, i) => new { item, i }).Where(x => x.item.image == "lock").Select(x => Engine.drawn[x.i - 1].image));
+			LockedLevels());
 		Do("click 385 260");
 		Assert.Equal("Level2", Application.loadedLevelName);
 	}

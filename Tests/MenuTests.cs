@@ -27,7 +27,7 @@ public class MenuTests : Game
 		Do("click 700 450");
 		Assert.Equal("DrawTexture (0, 0, 800, 480) level screen", Screen()[0]);
 		Assert.Equal(new[] { "Level 2", "Level 3", "Level 4", "Level 5", "Level 6" },
-			Engine.drawn.Select((item, i) => new { item, i }).Where(x => x.item.image == "lock").Select(x => Engine.drawn[x.i - 1].image));
+			LockedLevels());
 
 		Do("click 385 260");
 		Assert.Equal(0, Application.loadedLevel);

@@ -109,7 +109,7 @@ namespace UnityEngine
 			RunInvokes();
 			foreach (Routine routine in routines.ToArray())
 			{
-				if (routine.frame < frame && routine.at <= now + 1e-6 && Alive(routine.behaviour))
+				if (routine.frame < frame && Due(routine.at) && Alive(routine.behaviour))
 				{
 					routines.Remove(routine);
 					Step(routine);
@@ -122,7 +122,7 @@ namespace UnityEngine
 
 			foreach (KeyValuePair<Object, double> due in destroys.ToArray())
 			{
-				if (due.Value <= now + 1e-6)
+				if (Due(due.Value))
 				{
 					destroys.Remove(due);
 					DestroyNow(due.Key);
@@ -189,6 +189,12 @@ namespace UnityEngine
 			return objects.FindAll(found => found.activeSelf && !found.destroyed);
 		}
 
+		/// <summary>Whether a time has come, allowing for the rounding of summed frame times.</summary>
+		static bool Due(double at)
+		{
+			return at <= now + 1e-6;
+		}
+
 		static bool Alive(MonoBehaviour behaviour)
 		{
 			return !behaviour.destroyed && behaviour.gameObject.activeSelf && !behaviour.gameObject.destroyed;
@@ -219,7 +225,7 @@ namespace UnityEngine
 					invokes.Remove(invocation);
 					continue;
 				}
-				if (invocation.at > now + 1e-6 || !Alive(invocation.behaviour))
+				if (!Due(invocation.at) || !Alive(invocation.behaviour))
 					continue;
 				if (invocation.rate < 0)
 					invokes.Remove(invocation);

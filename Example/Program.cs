@@ -136,8 +136,7 @@ public static class Program
 
 	/// <summary>
 	/// An animal tagged "dianasor" with an Animation, its script, the player as Target and a red
-	/// overlay. Its bullet distance starts at 100, as set in the inspector, so that no bullet is near
-	/// before the first shot.
+	/// overlay.
 	/// </summary>
 	static GameObject Animal<T>(string name, float x, float z, GameObject player) where T : MonoBehaviour, new()
 	{
@@ -147,7 +146,6 @@ public static class Program
 		T script = animal.AddComponent<T>();
 		typeof(T).GetField("Target").SetValue(script, player.transform);
 		typeof(T).GetField("tex").SetValue(script, Placeholder("tex"));
-		typeof(T).GetField("DistBull").SetValue(script, 100);
 		return animal;
 	}
 

@@ -94,6 +94,9 @@ public class AnimalTests : Game
 	{
 		PlayLevel();
 		GameObject.Find("spinosaurus").SetActive(false);
+		Do("wait 2");
+		Assert.Equal(new Vector3(35, 0, -20).ToString(), Position("Stag").ToString());
+		Assert.Equal(new Vector3(-35, 0, -20).ToString(), Position("Wolf").ToString());
 		Do("shoot Stag");
 		RunUntil(() => Distance("Stag") < 6, 15);
 		Do("wait 1");
@@ -174,16 +177,24 @@ public class AnimalTests : Game
 	[InlineData("triceratops", 3, "die")]
 	[InlineData("Stag", 2, "death")]
 	[InlineData("Wolf", 2, "death")]
-	public void EachKindDiesAfterItsNumberOfHits(string name, int hits, string death)
+	public void EachKindDiesAfterItsNumberOfHitsAndBitesNoMore(string name, int hits, string death)
 	{
 		PlayLevel();
+		if (name != "spinosaurus")
+			GameObject.Find("spinosaurus").SetActive(false);
+		GameObject.Find(name).transform.position = new Vector3(0, 0, 3);
+		Do("wait 0.5");
+		Assert.True(gui_script.HEALTH < 120);
 		Do(Enumerable.Repeat("shoot " + name, hits - 1).ToArray());
 		Assert.NotEqual(death, Clip(name));
 		Assert.Equal(0, gui_script.currentscore);
 		Do("shoot " + name);
+		int health = gui_script.HEALTH;
+		Do("wait 1");
 		Assert.Equal(death, Clip(name));
+		Assert.Equal(health, gui_script.HEALTH);
 		Assert.Equal(1, gui_script.currentscore);
-		Do("wait 4");
+		Do("wait 3");
 		Assert.Null(GameObject.Find(name));
 	}
 
@@ -206,6 +217,7 @@ public class AnimalTests : Game
 	}
 
 	[Theory]
+	[InlineData("carnotaurus", 5)]
 	[InlineData("spinosaurus", 5)]
 	[InlineData("Stag", 2)]
 	public void ChargeStartsOnlyOnceSoTheKilledAnimalStaysPut(string name, int hits)

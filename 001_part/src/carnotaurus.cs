@@ -39,6 +39,7 @@ public class carnotaurus : MonoBehaviour
         {
             // The distance is truncated, so 49.9 counts as 49.
             Distanc = (int)Vector3.Distance(Target.position, transform.position);
+            if (count < 5)
             Attack();
     
             if (bullet)
@@ -69,7 +70,8 @@ public class carnotaurus : MonoBehaviour
                 count++;
     
                 // The first bullet starts the same chase as the player coming near. Hits after the
-                // fifth start nothing, because both checks test for exact counts.
+                // fifth start nothing, because both checks test for exact counts, and from the fifth
+                // on Update no longer attacks.
                 if (count == 1)
                 {
                     dead = true;
@@ -81,6 +83,10 @@ public class carnotaurus : MonoBehaviour
     
                 if (count == 5)
                 {
+                    // Ending the chase, and keeping the player's nearness from starting it again,
+                    // leaves the body where it fell.
+                    dead = false;
+                    Active = true;
                     gui_script.currentscore++;
                     CancelInvoke("Attack");
                     CancelInvoke("Running");

@@ -119,6 +119,8 @@ public class live_manue : MonoBehaviour
         // saved.
         PlayerPrefs.SetInt("LockedLevel1", 1);
         PlayerPrefs.Save();
+        // The audio starts as the saved flag and its button show it: on only for 1.
+        AudioListener.volume = PlayerPrefs.GetInt("sound") == 1 ? 1 : 0;
     }
     
     public virtual void Update()
@@ -176,8 +178,8 @@ public class live_manue : MonoBehaviour
         {
             helpdialog = true;
         }
-        // An unset "sound" key reads as 0, which shows the sound-off button. Any value other than
-        // 0 or 1 shows no sound button at all.
+        // An unset "sound" key reads as 0, which shows the sound-off button, and Start has muted
+        // the audio to match. Any value other than 0 or 1 shows no sound button at all.
         if (PlayerPrefs.GetInt("sound") == 1)
         {
             if (GUI.Button(soundpos, string.Empty, soundon))

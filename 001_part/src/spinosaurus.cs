@@ -44,6 +44,7 @@ transform.position = Vector3.MoveTowards( transform.position, targetPostion ,Tim
 if (gui_script.stopescene == false)
 {
 Distanc = (int)Vector3.Distance(Target.position, transform.position);
+if (count < 5) // a dying animal bites no more
 Attack(); // damnge to player
 bullet = GameObject.FindGameObjectWithTag("Bullet"); // bullet variable
 if(bullet != null) // distance from bullet

@@ -20,6 +20,7 @@ public bool Active;
 public float delay = 0F;
 public float adelay = 0F;
 public virtual void  Start (){
+DistBull = 100;
 if(!gui_script.stopescene)
 InvokeRepeating("devalue", 0F, 0.02F);}
 public virtual void  Update (){
@@ -29,6 +30,7 @@ public virtual void  Update (){
 if((!(gui_script.stopescene))){
 // Truncated to int, so "< 6" means a true distance below 6.0.
 Distanc = (int)UnityEngine.Vector3.Distance(Target.position, transform.position);
+if((count < 2))
 Attack();
 if((bullet)){
 DistBull = (int)UnityEngine.Vector3.Distance(bullet.transform.position, transform.position);

@@ -45,6 +45,7 @@ print("dead..............");
 if (gui_script.stopescene == false)
 {
 Distanc = (int)Vector3.Distance(Target.position, transform.position);
+if (count < 5) // a dying animal bites no more
 Attack();
 bullet = GameObject.FindGameObjectWithTag("Bullet");
 if(bullet != null)

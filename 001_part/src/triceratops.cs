@@ -27,6 +27,7 @@ public class triceratops : MonoBehaviour
  	/// trigger fleeing once the bullet is gone.
  	/// </summary>
  	void Start () {
+		DistBull = 100;
 		if(!gui_script.stopescene)
 		InvokeRepeating("devalue", 0, .02f);
 	
@@ -42,6 +43,7 @@ public class triceratops : MonoBehaviour
 		}
 		if(!gui_script.stopescene){
 		Distanc =(int)Vector3.Distance(Target.position, transform.position);
+		if(count < 3)
 		Attack();
 		print("distance..."+ Distanc);
 		if(bullet) 

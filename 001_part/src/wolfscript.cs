@@ -19,6 +19,7 @@ public bool Active;
 public float delay = 0F;
 public float adelay = 0F;
 public virtual void  Start (){
+DistBull = 100;
 if(!gui_script.stopescene)
 InvokeRepeating("devalue", 0F, 0.02F);
 }
@@ -30,6 +31,7 @@ public virtual void  Update (){
 if(!gui_script.stopescene){
 // Integer distance; Attack uses it against 30 and 6 in the same frame.
 Distanc = (int)UnityEngine.Vector3.Distance(Target.position, transform.position);
+if(count < 2)
 Attack();
 if(bullet){
 DistBull = (int)UnityEngine.Vector3.Distance(bullet.transform.position, transform.position);

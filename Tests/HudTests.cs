@@ -144,8 +144,8 @@ public class HudTests : Game
 	[InlineData(111, "h01")]
 	[InlineData(110, "h02")]
 	[InlineData(11, "h11")]
-	[InlineData(10, null)]
-	[InlineData(1, null)]
+	[InlineData(10, "h12")]
+	[InlineData(1, "h12")]
 	[InlineData(0, "h12")]
 	public void HealthBandsChangeEveryTenPoints(int health, string band)
 	{

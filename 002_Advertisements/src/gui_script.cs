@@ -278,9 +278,9 @@ public class gui_script : MonoBehaviour {
 		
 		
 		
-		// The four state blocks are mutually exclusive: each needs the other three flags false, so
-		// two flags set at once show no dialog.
-		if(timeOver && !levelcomplet && !ispaused && !kill)
+		// Exactly one state block runs when flags are set in the same pass: a win comes first, then
+		// time over, then death, and the pause dialog only when no end state is set.
+		if(timeOver && !levelcomplet)
 		{
 			
 			
@@ -337,7 +337,7 @@ public class gui_script : MonoBehaviour {
 		
 		
 		
-		if(!timeOver && levelcomplet  && !ispaused && !kill)
+		if(levelcomplet)
 		{
 			
 		if(isleadAds)
@@ -390,7 +390,7 @@ public class gui_script : MonoBehaviour {
 			}
 			
 			
-			if(kill && !timeOver && !levelcomplet&& !ispaused)
+			if(kill && !timeOver && !levelcomplet)
 			{
 				
 				
@@ -463,8 +463,7 @@ public class gui_script : MonoBehaviour {
 	void healthbar()
 	{
 		
-		// Each band is 10 health wide. Health from 1 to 10 matches no branch, so no bar is drawn
-		// then.
+		// Each band is 10 health wide; the last one, from 1 to 10, shows the same bar as death.
 		if(HEALTH > 110)
 		{
 			GUI.DrawTexture (new Rect(GetWidth(10) , GetHeight(5) , GetWidth(180),GetHeight(40)) , h01);
@@ -514,6 +513,10 @@ public class gui_script : MonoBehaviour {
 		else if(HEALTH > 10)
 		{
 			GUI.DrawTexture (new Rect(GetWidth(10) , GetHeight(5) , GetWidth(180),GetHeight(40)) , h11);
+		}
+		else if(HEALTH > 0)
+		{
+			GUI.DrawTexture (new Rect(GetWidth(10) , GetHeight(5) , GetWidth(180),GetHeight(40)) , h12);
 		}
 		else if(HEALTH <= 0)
 		{

@@ -127,10 +127,12 @@ public class AnimalTests : Game
 	public void WhilePausedNoAnimalBitesOrCountsHits()
 	{
 		PlayLevel();
-		Do("wait 2", "click 760 40");
+		Do("shoot Wolf", "wait 2", "click 760 40");
 		int health = gui_script.HEALTH;
+		Vector3 charging = Position("Wolf");
 		Do("wait 2", "shoot spinosaurus", "shoot Stag");
 		Assert.Equal(health, gui_script.HEALTH);
+		Assert.Equal(charging.ToString(), Position("Wolf").ToString());
 		Assert.Equal(0, Script<spinosaurus>("spinosaurus").count);
 		Assert.Equal(0, Script<Stagscript>("Stag").count);
 	}

@@ -27,7 +27,7 @@ public class carnotaurus : MonoBehaviour
 
     public virtual void Update()
     {
-        if (dead == true)
+        if (dead == true && !gui_script.stopescene)
         {
             transform.LookAt(Target);
             // While chasing, this moves it toward a point 22 units past the target on z at 15

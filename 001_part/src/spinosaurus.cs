@@ -34,7 +34,7 @@ public void Update ()
 {
 // Here dead means charging, not dead. It is set when the player first comes within 50 or on the
 // first bullet hit, and cleared on the fifth hit.
-if (dead == true) // when bullet is hit the animal will go to the player infront
+if (dead == true && gui_script.stopescene == false) // when bullet is hit the animal will go to the player infront
 {
 transform.LookAt(Target);
 // Aims at a point 22 units along z from the player and closes on it at up to 15 units per second.

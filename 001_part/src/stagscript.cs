@@ -24,7 +24,7 @@ DistBull = 100;
 if(!gui_script.stopescene)
 InvokeRepeating("devalue", 0F, 0.02F);}
 public virtual void  Update (){
-	if(dead){
+	if(dead && !gui_script.stopescene){
 	transform.LookAt(Target);
 	transform.position =UnityEngine.Vector3.MoveTowards(transform.position, Target.position,UnityEngine. Time.deltaTime*5);}
 if((!(gui_script.stopescene))){

@@ -32,7 +32,7 @@ InvokeRepeating("devalue",0.0F,0.02F);
 public void Update () 
 {
 // Acts as a charge flag. It is set on approach or on the first hit and cleared on the fifth.
-if (dead == true) // when hit by a bullet
+if (dead == true && gui_script.stopescene == false) // when hit by a bullet
 {
 transform.LookAt(Target);
 // Charges toward a spot 22 units along z from the player at up to 15 units per second.

@@ -35,7 +35,7 @@ public class triceratops : MonoBehaviour
 
 	void Update () {
 	
-		if(dead){
+		if(dead && !gui_script.stopescene){
 			transform.LookAt(Target);
 			// When fleeing, it heads 22 units past the target on z while still facing it.
 			Vector3 waypoint = new Vector3(Target.position.x,Target.position.y, Target.position.z+22);

@@ -11,11 +11,10 @@ public class gui_script : MonoBehaviour {
 	
 	public GUIStyle labels;
 	/// <summary>
-	/// Despite its name, this holds seconds since level load plus 1 while play runs, and freezes
-	/// once play stops.
+	/// Seconds since level load plus 1 while play runs; it freezes once play stops.
 	/// </summary>
-	double startTime;
-	private int Etimer;
+	double elapsedTime;
+	private int timeLeft;
 	double timer;
 	
 	
@@ -37,8 +36,8 @@ public class gui_script : MonoBehaviour {
 	public Texture2D h12;
 	public Texture2D fir;
 	public Texture2D zoom;
-	private Texture2D levelfailedtxture;
-	private Texture2D TitleTexture;  
+	private Texture2D LevelFailedTexture;
+	private Texture2D LevelCompleteTexture;  
 	private Texture2D LevelPausedTexture;
 
 
@@ -57,9 +56,9 @@ public class gui_script : MonoBehaviour {
 	/// One-shot guards so each "admob" preference write and "levelprogress" increment happens once
 	/// per scene load, not on every OnGUI call.
 	/// </summary>
-	bool isDeathAds = true ;
-	bool ishyzpAds = true ;
-	bool isleadAds = true ;
+	bool isPauseAds = true ;
+	bool isLoseAds = true ;
+	bool isWinAds = true ;
 
 
 	Rect GroupRect ;
@@ -92,7 +91,7 @@ public class gui_script : MonoBehaviour {
 	/// </summary>
 	public double timeDuration = 160 ;
 	
-	GameObject[] elephant;
+	GameObject[] dinosaurs;
 	GameObject[] sniper;
 	GameObject[] joystack;
 	GameObject[] Stags;
@@ -107,7 +106,7 @@ public class gui_script : MonoBehaviour {
 	
 	void Awake () {
 
-		startTime = Time.time;
+		elapsedTime = Time.time;
 
 	}
 	
@@ -134,8 +133,8 @@ public class gui_script : MonoBehaviour {
 		GroupRect = new Rect (0, 0,GetWidth(800),GetHeight(480));
 		pauseRect = new Rect (GetWidth(730), GetHeight(10),GetWidth(60),GetHeight(59));
 		
-		levelfailedtxture =Resources.Load("loserbg") as Texture2D;		
-		TitleTexture = Resources.Load("winnerbg") as Texture2D;		
+		LevelFailedTexture =Resources.Load("loserbg") as Texture2D;		
+		LevelCompleteTexture = Resources.Load("winnerbg") as Texture2D;		
 		LevelPausedTexture = Resources.Load("pausebg") as Texture2D;
 
 		
@@ -167,7 +166,7 @@ public class gui_script : MonoBehaviour {
 		 w = Screen.width;
 		 h = Screen.height;
 		 // This value is overwritten before any shown code reads it.
-		 timer = startTime ;
+		 timer = elapsedTime ;
 		
 		if (Input.GetKeyDown (KeyCode.Escape)) {
 		}
@@ -184,8 +183,8 @@ public class gui_script : MonoBehaviour {
 	void OnGUI () {
 		
 		showgui();
-		// Seconds left, truncated. Example: timeDuration 160 and startTime 41.5 give 118.
-		Etimer = (int)(timeDuration- startTime) ;
+		// Seconds left, truncated. Example: timeDuration 160 and elapsedTime 41.5 give 118.
+		timeLeft = (int)(timeDuration- elapsedTime) ;
 		
 		if(show) {
 			showhud();
@@ -203,7 +202,7 @@ public class gui_script : MonoBehaviour {
 				{
 							print ("PauseBtn");
 							ispaused = true;
-							timer= startTime ;
+							timer= elapsedTime ;
 							// Whole seconds at pause, later used to extend timeDuration on resume.
 							pauseTime=(int)Time.timeSinceLevelLoad;	
 							stopescene =true ;
@@ -227,15 +226,15 @@ public class gui_script : MonoBehaviour {
 		GUI.DrawTexture (new Rect(Screen.width * 0.785f , Screen.height * 0.47f , Screen.width *0.13f , Screen.width * 0.13f ) , zoom);									
 
 
-		// startTime runs one second ahead of level time, so time-out is flagged once level time
+		// elapsedTime runs one second ahead of level time, so time-out is flagged once level time
 		// reaches timeDuration - 1.
-		if(startTime<timeDuration)
+		if(elapsedTime<timeDuration)
 		{	
 			
 			labels.fontSize = TimerFormat.getFontSize(22);
 			
 
-			GUI.Box(new Rect(0.02f * w , 0.2f * h ,200,40), "Time : " + TimerFormat.FormatTime(Etimer),labels) ;
+			GUI.Box(new Rect(0.02f * w , 0.2f * h ,200,40), "Time : " + TimerFormat.FormatTime(timeLeft),labels) ;
 			// Stops updating once time runs out, so the end dialogs show the time when the clock
 			// stopped.
 			currentTime = Time.timeSinceLevelLoad;
@@ -269,11 +268,11 @@ public class gui_script : MonoBehaviour {
 	void showgui()
 	{
 		
-		// The clock advances only while no end state or pause is active, which freezes startTime
+		// The clock advances only while no end state or pause is active, which freezes elapsedTime
 		// and the shown time during dialogs.
 		if(!timeOver && !levelcomplet && !ispaused && !kill)
 		{
-			startTime = Time.timeSinceLevelLoad+ 1  ;
+			elapsedTime = Time.timeSinceLevelLoad+ 1  ;
 			}
 		
 		
@@ -287,20 +286,20 @@ public class gui_script : MonoBehaviour {
 			
 			// Deactivated objects are no longer found by tag, so repeat calls on later frames find
 			// none.
-			elephant = GameObject.FindGameObjectsWithTag("dianasor");
+			dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
 
-			foreach (GameObject ele in elephant)
+			foreach (GameObject dinosaur in dinosaurs)
 			{
 				
-				ele.SetActive(false);
+				dinosaur.SetActive(false);
 				
 			}
-			if(ishyzpAds)
+			if(isLoseAds)
 			{
 
 					print("TimeOver");
 						PlayerPrefs.SetInt("admob", 1);
-							ishyzpAds = false ;
+							isLoseAds = false ;
 
 			}
 					
@@ -340,7 +339,7 @@ public class gui_script : MonoBehaviour {
 		if(levelcomplet)
 		{
 			
-		if(isleadAds)
+		if(isWinAds)
 	       {		
 
 						// A missing key reads as 0, so the first win stores 1.
@@ -353,7 +352,7 @@ public class gui_script : MonoBehaviour {
 			
 					PlayerPrefs.SetInt("admob", 1);
 			
-					isleadAds =false ;
+					isWinAds =false ;
 				}
 
 				
@@ -394,19 +393,19 @@ public class gui_script : MonoBehaviour {
 			{
 				
 				
-				elephant = GameObject.FindGameObjectsWithTag("dianasor");
-				foreach (GameObject ele in elephant)
+				dinosaurs = GameObject.FindGameObjectsWithTag("dianasor");
+				foreach (GameObject dinosaur in dinosaurs)
 				{
 					
-					ele.SetActive(false);
+					dinosaur.SetActive(false);
 					
 				}
-				if(ishyzpAds)
+				if(isLoseAds)
 				{
 				
 						print("kills");
 						PlayerPrefs.SetInt("admob", 1);
-							ishyzpAds = false ;
+							isLoseAds = false ;
 					
 				}
 				
@@ -442,11 +441,11 @@ public class gui_script : MonoBehaviour {
 						
 			if(!kill && !timeOver && !levelcomplet && ispaused)
 			{				
-				if(isDeathAds)
+				if(isPauseAds)
 				{		
 						print("paused  work");
 						PlayerPrefs.SetInt("admob", 1);
-						isDeathAds = false;
+						isPauseAds = false;
 				}
 
 				
@@ -536,7 +535,7 @@ public class gui_script : MonoBehaviour {
 		{
 			GUI.BeginGroup(GroupRect);
 			
-			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), TitleTexture);
+			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), LevelCompleteTexture);
 			GUI.Box(new Rect(GetWidth(150),GetHeight(200),200, 40), string.Empty +  targetscore ,labels);
 			// Convert.ToInt16 throws OverflowException above 32767 seconds, and rounds to the
 			// nearest whole second rather than truncating.
@@ -588,7 +587,7 @@ public class gui_script : MonoBehaviour {
 		{
 			GUI.BeginGroup(GroupRect);
 			
-			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), levelfailedtxture);
+			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), LevelFailedTexture);
 			GUI.Box(new Rect(GetWidth(150),GetHeight(200),200, 40), string.Empty + targetscore ,labels);
 			GUI.Box(new Rect(GetWidth(130),GetHeight(260),200, 40), string.Empty +  TimerFormat.FormatTime( System.Convert.ToInt16( currentTime ) ),labels);
 			GUI.Box(new Rect(GetWidth(150),GetHeight(330),200, 40), string.Empty +  currentscore ,labels);
@@ -624,7 +623,7 @@ public class gui_script : MonoBehaviour {
 		{
 			GUI.BeginGroup(GroupRect);
 			
-			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), levelfailedtxture);
+			GUI.DrawTexture(new Rect(GetWidth(0),GetHeight(0), Screen.width, Screen.height), LevelFailedTexture);
 			GUI.Box(new Rect(GetWidth(150),GetHeight(200),200, 40), string.Empty + targetscore ,labels);
 			GUI.Box(new Rect(GetWidth(130),GetHeight(260),200, 40), string.Empty +  TimerFormat.FormatTime( System.Convert.ToInt16( currentTime ) ),labels);
 			GUI.Box(new Rect(GetWidth(150),GetHeight(330),200, 40), string.Empty +  currentscore ,labels);
@@ -670,7 +669,7 @@ public class gui_script : MonoBehaviour {
 				show =true ;
 				Time.timeScale = 1f ;
 				audio.Play();
-				// Adds back the whole seconds spent paused, so Etimer resumes near where it
+				// Adds back the whole seconds spent paused, so timeLeft resumes near where it
 				// stopped. Example: paused at 40 and resumed at 55.7 adds 15.
 				timeDuration =  timeDuration + (int )(Time.timeSinceLevelLoad - pauseTime );
 				

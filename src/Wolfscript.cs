@@ -148,8 +148,7 @@ delay = UnityEngine.Time.time;
 }
 }
 public virtual void  audioplay (){
-var flag = true;
-if(!gui_script.stopescene && main_menu.soundbool==flag){
+if(!gui_script.stopescene && main_menu.soundbool){
 if(adelay == 0)
 adelay = UnityEngine.Time.time;
 // At most one warning sound per second while in bite range.

@@ -208,8 +208,7 @@ public class carnotaurus : MonoBehaviour
 
     public virtual void audioplay()
     {
-        var soundbool = true;
-        if(!gui_script.stopescene &&  main_menu.soundbool == soundbool)
+        if(!gui_script.stopescene && main_menu.soundbool)
         {
             // This uses the same throttle as Dam, but the sound replays at most once per second.
             if(adelay == 0) adelay = Time.time;

@@ -236,10 +236,9 @@ public void Dam() // deduct health when hit by animal
 
 public void audioplay() // sound when animal kill yopu
 { // delay to make it as a single sound
- bool sback = true; // script work when sound is on
 if (gui_script.stopescene == false)
 {
-if ( main_menu.soundbool == sback)
+if (main_menu.soundbool) // script work when sound is on
 {
 if(adelay == 0)
                 {

@@ -235,10 +235,9 @@ public void Dam()
 public void audioplay()
 {
     // delay to make it as a single sound at one time
-bool sback = true;
 if (gui_script.stopescene == false)
 {
-if ( main_menu.soundbool == sback) // if sound is on
+if (main_menu.soundbool) // if sound is on
 {
 if(adelay == 0)
                 {

@@ -220,8 +220,7 @@ public class triceratops : MonoBehaviour
 	
 	
 	void audioplay(){
-		bool check = true;
-	if(!gui_script.stopescene && main_menu.soundbool ==check){
+	if(!gui_script.stopescene && main_menu.soundbool){
         // The sound repeats at most once per second while the attack continues.
         if (adelay == 0)
             adelay = Time.time;

@@ -256,7 +256,7 @@ public class live_manue : MonoBehaviour
         this.createLevelItem(6, this.GetWidth(500), this.GetHeight(320), this.GetWidth(110), this.GetHeight(85), level6Texture);
     }
     
-    public virtual void createLevelItem(int level, float x, float y, float w, float h, GUIStyle lvltextur)
+    public virtual void createLevelItem(int level, float x, float y, float w, float h, GUIStyle levelTexture)
     {
         bool Locked;
         // An unset key reads as 0, so any level without saved progress counts as locked.
@@ -269,7 +269,7 @@ public class live_manue : MonoBehaviour
             Locked = false;
         }
         Rect cPos = new Rect(x, y, w, h);
-        if (GUI.Button(cPos, string.Empty, lvltextur))
+        if (GUI.Button(cPos, string.Empty, levelTexture))
         {
             if (Locked == false)
             {
